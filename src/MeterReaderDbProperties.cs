@@ -1,5 +1,3 @@
-using Volo.Abp.Data;
-
 namespace Zalvotia.Ics.MeterReader;
 
 public static class MeterReaderDbProperties

@@ -1,9 +1,7 @@
 using Zalvotia.Ics.MeterReader.Clients;
 using System;
 using Volo.Abp.Domain.Entities.Auditing;
-using Volo.Abp.Domain.Values;
 using Volo.Abp.MultiTenancy;
-using Volo.Abp.Data;
 using Volo.Abp;
 using System.ComponentModel.DataAnnotations.Schema;
 using Zalvotia.Ics.AlarmClose.Infos;

@@ -4,7 +4,6 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using Volo.Abp;
-using Volo.Abp.Data;
 using Volo.Abp.MultiTenancy;
 
 namespace Zalvotia.Ics.MeterReader.Records;
