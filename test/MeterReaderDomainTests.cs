@@ -3,7 +3,6 @@ using Microsoft.Extensions.DependencyInjection;
 using Volo.Abp;
 using Volo.Abp.MultiTenancy;
 using Xunit;
-using Zalvotia.Ics.AlarmClose;
 using Zalvotia.Ics.AlarmClose.Infos;
 using Zalvotia.Ics.MeterReader.Clients;
 using Zalvotia.Ics.MeterReader.Records;
